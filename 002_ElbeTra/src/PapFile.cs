@@ -1,0 +1,98 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Xml.Serialization;
+
+namespace ElbeTra
+{
+    /// <summary>
+    /// Each stroke is stored as one "S" element and rebuilt into seg_list by the Seg setter during
+    /// deserialization.
+    /// </summary>
+    [XmlRoot("PAP")]
+    public class PapFile
+    {
+        #region Properties
+
+        [XmlElement("Date")]
+        public DateTime Date;
+
+        [XmlElement("CreationDate")]
+        public DateTime CreationDate;
+
+        [XmlElement("Description")]
+        public string Description = "Note";
+
+        [XmlElement("PageSize")]
+        public Size PageSize;
+
+        [XmlIgnore]
+        private string[] tempStrArray;
+
+        [XmlIgnore]
+        private string[] tempPtArray;
+
+        [XmlIgnore]
+        private string[] tempParameterArray;
+
+        /// <summary>
+        /// This is not marked XmlIgnore, but it is private, so XmlSerializer does not write it.
+        /// </summary>
+        private Seg tempSeg;
+
+        #endregion 
+
+        /// <summary>
+        /// Strokes live here at run time. The file stores them only through the string form of the
+        /// Seg property.
+        /// </summary>
+        [XmlIgnore]
+        public List<Seg> seg_list = new List<Seg>();
+
+        /// <summary>
+        /// Copies colour and width into a new Seg. The pts list is shared by reference, so later
+        /// changes to the caller's point list also show up in the stored stroke.
+        /// </summary>
+        public void Add_Seg(Seg nuovo_segmento)
+        {
+            tempSeg = new Seg(nuovo_segmento.SegColor);
+            tempSeg.pts = nuovo_segmento.pts;
+            tempSeg.SegWidth = nuovo_segmento.SegWidth;
+            this.seg_list.Add(this.tempSeg);
+        }
+
+        [XmlElement("S")]
+        public string[] Seg
+        {
+            // Each string has the form "width@argb#x,y#x,y…". For example,
+            // "3@-16777216#10,20#11,22" is a width of 3, an ARGB integer, and two points.
+            set
+            {
+                this.tempStrArray = value;
+
+                // seg_list[i] is read back by index, so seg_list must be empty when this setter
+                // runs. Otherwise the width, colour and points go to the wrong entry.
+                for (int i = 0; i < this.tempStrArray.Length; i++)
+                {
+                    seg_list.Add(new Seg());
+
+                    this.tempPtArray = this.tempStrArray[i].Split(new char[1] { '#' });
+                    this.tempParameterArray = this.tempPtArray[0].Split(new char[1] { '@' });
+
+                    seg_list[i].SegWidth = int.Parse(this.tempParameterArray[0]);
+                    // The colour is a signed ARGB integer, as Color.ToArgb returns it, so opaque
+                    // colours are negative.
+                    seg_list[i].SegColor = Color.FromArgb(int.Parse(this.tempParameterArray[1]));
+
+                    for (int j = 1; j < this.tempPtArray.Length; j++)
+                    {
+                        // Each point is split at its first comma, giving X before the comma and Y
+                        // after it.
+                        this.seg_list[i].pts.Add(new Point(int.Parse(tempPtArray[j].Substring(0, this.tempPtArray[j].IndexOf(','))),
+                        int.Parse(tempPtArray[j].Substring(this.tempPtArray[j].IndexOf(',') + 1, this.tempPtArray[j].Length - (this.tempPtArray[j].IndexOf(',') + 1)))));
+                    }
+                }
+            }
+        }
+    }
+    }
