@@ -71,6 +71,41 @@ namespace ElbeTra
 	}
 	
 	/// <summary>
+	/// The user's settings, kept in Configs/userconfig.usc: the active profile, the pages folder,
+	/// the startup page and the stored codes. Field initializers are the first start's defaults.
+	/// </summary>
+	[XmlRootAttribute("UserConfig")]
+	public class UserConfig
+	{
+		[XmlElement("ConfigFile")]
+		public string ConfigFile = "default.cfg";
+
+		[XmlElement("LoadTodayAtStartup")]
+		public bool LoadTodayAtStartup = true;
+
+		[XmlElement("FolderIsDefault")]
+		public bool FolderIsDefault = true;
+
+		[XmlElement("FolderPath")]
+		public string FolderPath = MyUtils_IO.PathPapFiles;
+
+		[XmlElement("System_1")]
+		public string System_1 = "";
+
+		[XmlElement("System_2")]
+		public string System_2 = "";
+
+		[XmlElement("System_3")]
+		public string System_3 = "";
+
+		[XmlElement("System_4")]
+		public string System_4 = "";
+
+		[XmlElement("System_5")]
+		public string System_5 = "";
+	}
+
+	/// <summary>
 	/// Field initializers act as defaults for elements absent from the XML, as XmlSerializer leaves
 	/// them untouched.
 	/// </summary>
