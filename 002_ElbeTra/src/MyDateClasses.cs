@@ -21,9 +21,9 @@ namespace ElbeTra
         {
             get
             {
-                // The returned folder always ends with a backslash, so callers can append a file
-                // name directly.
-                string exePath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase) + "\\";
+                // The returned folder always ends with the platform's separator, so callers can
+                // append a file name directly.
+                string exePath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + Path.DirectorySeparatorChar;
                 return exePath;
             }
         }
@@ -130,7 +130,7 @@ namespace ElbeTra
         /// This starts as the default Paps folder next to the executable; setPapFolder can replace
         /// it.
         /// </summary>
-        private static string realPathPapFiles = realPathPapFiles = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase) + "\\Paps\\";                                           
+        private static string realPathPapFiles = realPathPapFiles = PathApp + "Paps" + Path.DirectorySeparatorChar;                                           
         /// <summary>
         /// Shared by every caller, and cleared and rebuilt on each getGiorniEsistenti call.
         /// </summary>
@@ -213,12 +213,12 @@ namespace ElbeTra
          }
         /// <summary>
         /// A custom path is stored as given, and getFileName appends names to it directly, so it
-        /// must end with a backslash.
+        /// must end with the platform's separator.
         /// </summary>
         public static void setPapFolder(bool isDefault, string path)
         {
             if (isDefault)
-                realPathPapFiles = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase) + "\\Paps\\";
+                realPathPapFiles = PathApp + "Paps" + Path.DirectorySeparatorChar;
             else
                 realPathPapFiles = path;
         }
@@ -226,14 +226,14 @@ namespace ElbeTra
         {
             get
             {
-                return Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase) + "\\Backgrounds\\";
+                return PathApp + "Backgrounds" + Path.DirectorySeparatorChar;
             }
         }
         public static string PathConfigsFiles
         {
             get
             {
-                return Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase) + "\\Configs\\";
+                return PathApp + "Configs" + Path.DirectorySeparatorChar;
             }
         }
 
@@ -294,7 +294,7 @@ namespace ElbeTra
 
         /// <summary>
         /// Sorting full paths from one folder orders "yyyyMMdd" names by date. Then only the 8
-        /// characters after the last backslash are kept. Every file in the folder is cut this way,
+        /// characters after the last separator are kept. Every file in the folder is cut this way,
         /// so each name must be at least 8 characters long.
         /// </summary>
         public static string[] getFileList()
@@ -310,7 +310,7 @@ namespace ElbeTra
 
             for (int i = 0; i < allfiles.Length; i++)
             {
-                allfiles[i] = allfiles[i].Substring(allfiles[i].LastIndexOf("\\") + 1, 8);
+                allfiles[i] = allfiles[i].Substring(allfiles[i].LastIndexOf(Path.DirectorySeparatorChar) + 1, 8);
             }
             return allfiles;
         }
@@ -372,12 +372,12 @@ namespace ElbeTra
             }
             cfgfiles = new string[myarray.Count];
             for (int i = 0; i < cfgfiles.Length; i++)
-                cfgfiles[i] = ((string)myarray[i]).Substring(((string)myarray[i]).LastIndexOf('\\') + 1);
+                cfgfiles[i] = ((string)myarray[i]).Substring(((string)myarray[i]).LastIndexOf(Path.DirectorySeparatorChar) + 1);
             return cfgfiles;
         }
         /// <summary>
         /// Language files sit next to the executable as "&lt;name&gt;_lang.xml". Only the part
-        /// before the suffix is returned, e.g. "...\\English_lang.xml" gives "English".
+        /// before the suffix is returned, e.g. ".../English_lang.xml" gives "English".
         /// </summary>
         public static string[] getLangFileList()
         {
@@ -398,7 +398,7 @@ namespace ElbeTra
                 xmlfiles[i] = (string)myarray[i];
             for (int i = 0; i < xmlfiles.Length; i++)
             {
-                int index0 = xmlfiles[i].LastIndexOf("\\") + 1;
+                int index0 = xmlfiles[i].LastIndexOf(Path.DirectorySeparatorChar) + 1;
                 xmlfiles[i] = xmlfiles[i].Substring(index0, xmlfiles[i].IndexOf("_lang.xml") - index0);
             }
             return xmlfiles;

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
+using System.Xml;
 using System.Xml.Serialization;
 
 namespace ElbeTra
@@ -66,6 +68,17 @@ namespace ElbeTra
         {
             // Each string has the form "width@argb#x,y#x,y…". For example,
             // "3@-16777216#10,20#11,22" is a width of 3, an ARGB integer, and two points.
+            get
+            {
+                string[] strokes = new string[seg_list.Count];
+                for (int i = 0; i < seg_list.Count; i++)
+                {
+                    strokes[i] = seg_list[i].SegWidth + "@" + seg_list[i].SegColor.ToArgb();
+                    foreach (Point pt in seg_list[i].pts)
+                        strokes[i] += "#" + pt.X + "," + pt.Y;
+                }
+                return strokes;
+            }
             set
             {
                 this.tempStrArray = value;
@@ -92,6 +105,50 @@ namespace ElbeTra
                         int.Parse(tempPtArray[j].Substring(this.tempPtArray[j].IndexOf(',') + 1, this.tempPtArray[j].Length - (this.tempPtArray[j].IndexOf(',') + 1)))));
                     }
                 }
+            }
+        }
+    }
+
+    /// <summary>
+    /// Loads and saves a page. Errors are let through to the caller.
+    /// </summary>
+    public static class PapFile_Factory
+    {
+        public static void Salva(string filename, PapFile instance)
+        {
+            FileXml<PapFile>.Scrivi(filename, instance);
+        }
+
+        public static void Carica(string filename, ref PapFile instance)
+        {
+            instance = FileXml<PapFile>.Leggi(filename);
+        }
+    }
+
+    /// <summary>
+    /// Writes and reads one object of type T as an XML file; errors are let through.
+    /// </summary>
+    static class FileXml<T>
+    {
+        static XmlSerializer xs = new XmlSerializer(typeof(T));
+
+        public static void Scrivi(string filename, T instance)
+        {
+            // FileMode.Create truncates an existing file.
+            using (FileStream fs = new FileStream(filename, FileMode.Create))
+                xs.Serialize(fs, instance);
+        }
+
+        public static T Leggi(string filename)
+        {
+            using (FileStream fs = new FileStream(filename, FileMode.Open))
+            {
+                // DTDs are ignored and no resolver is set, so the file cannot pull in external
+                // entities.
+                XmlReaderSettings settings = new XmlReaderSettings();
+                settings.DtdProcessing = DtdProcessing.Ignore;
+                settings.XmlResolver = null;
+                return (T)xs.Deserialize(XmlReader.Create(fs, settings));
             }
         }
     }

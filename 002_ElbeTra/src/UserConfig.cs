@@ -70,6 +70,36 @@ namespace ElbeTra
 		}  
 	}
 	
+	// Caricamento & salvataggio di un profilo (*.cfg), come UserConfig_Factory per UserConfig
+	public static class Configuration_Factory
+	{
+		public static void Salva(string filename, Configuration instance)
+		{
+			try
+			{
+				FileXml<Configuration>.Scrivi(filename, instance);
+			}
+			catch (System.Exception e)
+			{
+				// Errors are shown to the user and swallowed.
+				MessageBox.Show("Error writing Configuration file: "+e.Message);
+			}
+		}
+
+		public static void Carica(string filename, ref Configuration instance)
+		{
+			try
+			{
+				instance = FileXml<Configuration>.Leggi(filename);
+			}
+			catch (System.Exception e)
+			{
+				// On any error instance keeps the value passed in.
+				MessageBox.Show("Error reading Configuration file: "+e.Message);
+			}
+		}
+	}
+
 	/// <summary>
 	/// The user's settings, kept in Configs/userconfig.usc: the active profile, the pages folder,
 	/// the startup page and the stored codes. Field initializers are the first start's defaults.
