@@ -1,3 +1,7 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -21,6 +25,41 @@ namespace Tests
         {
             while (c.Controls.Count > 0) c = c.Controls[0];
             Invoca(c, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
+        }
+
+        /// <summary>
+        /// Runs azione and answers each message box it shows by pressing bottone; returns their
+        /// texts.
+        /// </summary>
+        public static List<string> Rispondi(string bottone, Action azione)
+        {
+            var testi = new List<string>();
+            var t = new Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
+                if (box == null) return;
+                testi.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
+                box.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == bottone).PerformClick();
+            };
+            t.Start();
+            try { azione(); }
+            finally { t.Dispose(); }
+            return testi;
+        }
+
+        public static T Aperto<T>() where T : Form
+        {
+            return Application.OpenForms.OfType<T>().Last();
+        }
+
+        /// <summary>
+        /// Empties the Configs folder beside the program, for tests that list the profiles.
+        /// </summary>
+        public static void SvuotaConfigs()
+        {
+            ElbeTra.MyUtils_IO.createConfigsDirIfNotExist();
+            foreach (string f in Directory.GetFiles(ElbeTra.MyUtils_IO.PathConfigsFiles)) File.Delete(f);
         }
 
         public static void Invoca(Control c, string metodo, params object[] args)

@@ -8,7 +8,7 @@ namespace Tests
 {
     public class FilesTests
     {
-        static readonly string accanto = Path.GetDirectoryName(typeof(MyUtils_IO).Assembly.Location) + Path.DirectorySeparatorChar;
+        static readonly string accanto = AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
 
         static PapFile Pagina(DateTime data)
         {

@@ -842,7 +842,7 @@ namespace PaperAgenda2
             this.picBtnDel.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
             this.picBtnDel.StatoBottone = ElbeTra.ButtonState.Normal;
             this.picBtnDel.TabIndex = 16;
-            this.picBtnDel.TipoDibottone = ElbeTra.ButtonType.Simple;
+            this.picBtnDel.TipoDibottone = ElbeTra.ButtonType.Normal;
             this.picBtnDel.MouseDown += new System.Windows.Forms.MouseEventHandler(this.picBtnDel_MouseDown);
             // 
             // picBtnNext
@@ -861,7 +861,7 @@ namespace PaperAgenda2
             this.picBtnNext.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
             this.picBtnNext.StatoBottone = ElbeTra.ButtonState.Normal;
             this.picBtnNext.TabIndex = 15;
-            this.picBtnNext.TipoDibottone = ElbeTra.ButtonType.Simple;
+            this.picBtnNext.TipoDibottone = ElbeTra.ButtonType.Normal;
             this.picBtnNext.MouseDown += new System.Windows.Forms.MouseEventHandler(this.picBtnNext_MouseDown);
             // 
             // picBtnPrev
@@ -880,7 +880,7 @@ namespace PaperAgenda2
             this.picBtnPrev.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
             this.picBtnPrev.StatoBottone = ElbeTra.ButtonState.Normal;
             this.picBtnPrev.TabIndex = 14;
-            this.picBtnPrev.TipoDibottone = ElbeTra.ButtonType.Simple;
+            this.picBtnPrev.TipoDibottone = ElbeTra.ButtonType.Normal;
             this.picBtnPrev.MouseDown += new System.Windows.Forms.MouseEventHandler(this.picBtnPrev_MouseDown);
             // 
             // picBtnOK
@@ -900,7 +900,7 @@ namespace PaperAgenda2
             this.picBtnOK.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
             this.picBtnOK.StatoBottone = ElbeTra.ButtonState.Normal;
             this.picBtnOK.TabIndex = 13;
-            this.picBtnOK.TipoDibottone = ElbeTra.ButtonType.Simple;
+            this.picBtnOK.TipoDibottone = ElbeTra.ButtonType.Normal;
             this.picBtnOK.MouseDown += new System.Windows.Forms.MouseEventHandler(this.picBtnOK_MouseDown);
             // 
             // panTitle
@@ -944,7 +944,7 @@ namespace PaperAgenda2
             this.BtnAll.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
             this.BtnAll.StatoBottone = ElbeTra.ButtonState.Normal;
             this.BtnAll.TabIndex = 1;
-            this.BtnAll.TipoDibottone = ElbeTra.ButtonType.Groupped;
+            this.BtnAll.TipoDibottone = ElbeTra.ButtonType.UpDown;
             this.BtnAll.MouseDown += new System.Windows.Forms.MouseEventHandler(this.BtnAll_MouseDown);
             // 
             // BtnByMonth
@@ -965,7 +965,7 @@ namespace PaperAgenda2
             this.BtnByMonth.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
             this.BtnByMonth.StatoBottone = ElbeTra.ButtonState.Normal;
             this.BtnByMonth.TabIndex = 3;
-            this.BtnByMonth.TipoDibottone = ElbeTra.ButtonType.Groupped;
+            this.BtnByMonth.TipoDibottone = ElbeTra.ButtonType.UpDown;
             this.BtnByMonth.MouseDown += new System.Windows.Forms.MouseEventHandler(this.BtnByMonth_MouseDown);
             // 
             // BtnCalendar
@@ -986,7 +986,7 @@ namespace PaperAgenda2
             this.BtnCalendar.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
             this.BtnCalendar.StatoBottone = ElbeTra.ButtonState.Clicked;
             this.BtnCalendar.TabIndex = 2;
-            this.BtnCalendar.TipoDibottone = ElbeTra.ButtonType.Groupped;
+            this.BtnCalendar.TipoDibottone = ElbeTra.ButtonType.UpDown;
             this.BtnCalendar.MouseDown += new System.Windows.Forms.MouseEventHandler(this.BtnCalendar_MouseDown);
             // 
             // panel3

@@ -122,7 +122,7 @@ namespace PaperAgenda2
         /// </summary>
         private void InitializeComponent()
         {
-            global::System.Resources.ComponentResourceManager resources = new global::System.Resources.ComponentResourceManager(typeof(frmConfiguration));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmConfiguration));
             tabControl1 = new System.Windows.Forms.TabControl();
             tabFolder = new System.Windows.Forms.TabPage();
             panel8 = new System.Windows.Forms.Panel();
@@ -348,7 +348,7 @@ namespace PaperAgenda2
             picBtnRename.Name = "picBtnRename";
             picBtnRename.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
             picBtnRename.StatoBottone = ElbeTra.ButtonState.Normal;
-            picBtnRename.TipoDibottone = ElbeTra.ButtonType.Button;
+            picBtnRename.TipoDibottone = ElbeTra.ButtonType.Normal;
             picBtnRename.MouseDown += picBtnRename_MouseDown;
             // 
             // panel4
@@ -385,7 +385,7 @@ namespace PaperAgenda2
             picBtnDelCfg.Name = "picBtnDelCfg";
             picBtnDelCfg.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
             picBtnDelCfg.StatoBottone = ElbeTra.ButtonState.Normal;
-            picBtnDelCfg.TipoDibottone = ElbeTra.ButtonType.Button;
+            picBtnDelCfg.TipoDibottone = ElbeTra.ButtonType.Normal;
             picBtnDelCfg.MouseDown += picBtnDelCfg_MouseDown;
             // 
             // picBtnAddCfg
@@ -402,7 +402,7 @@ namespace PaperAgenda2
             picBtnAddCfg.Name = "picBtnAddCfg";
             picBtnAddCfg.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
             picBtnAddCfg.StatoBottone = ElbeTra.ButtonState.Normal;
-            picBtnAddCfg.TipoDibottone = ElbeTra.ButtonType.Button;
+            picBtnAddCfg.TipoDibottone = ElbeTra.ButtonType.Normal;
             picBtnAddCfg.MouseDown += picBtnAddCfg_MouseDown;
             // 
             // listProfiles
@@ -503,7 +503,7 @@ namespace PaperAgenda2
             picBtnPageSize.Name = "picBtnPageSize";
             picBtnPageSize.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
             picBtnPageSize.StatoBottone = ElbeTra.ButtonState.Normal;
-            picBtnPageSize.TipoDibottone = ElbeTra.ButtonType.Button;
+            picBtnPageSize.TipoDibottone = ElbeTra.ButtonType.Normal;
             picBtnPageSize.MouseDown += picBtnPageSize_MouseDown;
             // 
             // label9
@@ -550,7 +550,7 @@ namespace PaperAgenda2
             picBtnChangeThickness.Name = "picBtnChangeThickness";
             picBtnChangeThickness.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
             picBtnChangeThickness.StatoBottone = ElbeTra.ButtonState.Normal;
-            picBtnChangeThickness.TipoDibottone = ElbeTra.ButtonType.Button;
+            picBtnChangeThickness.TipoDibottone = ElbeTra.ButtonType.Normal;
             picBtnChangeThickness.MouseDown += picBtnChangeThickness_MouseDown;
             // 
             // tabDate
@@ -689,7 +689,7 @@ namespace PaperAgenda2
             picBtnPrevFormat.Name = "picBtnPrevFormat";
             picBtnPrevFormat.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
             picBtnPrevFormat.StatoBottone = ElbeTra.ButtonState.Normal;
-            picBtnPrevFormat.TipoDibottone = ElbeTra.ButtonType.Button;
+            picBtnPrevFormat.TipoDibottone = ElbeTra.ButtonType.Normal;
             picBtnPrevFormat.MouseDown += picBtnPrevFormat_MouseDown;
             // 
             // comboDateView
@@ -724,7 +724,7 @@ namespace PaperAgenda2
             picBtnNextFormat.Name = "picBtnNextFormat";
             picBtnNextFormat.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
             picBtnNextFormat.StatoBottone = ElbeTra.ButtonState.Normal;
-            picBtnNextFormat.TipoDibottone = ElbeTra.ButtonType.Button;
+            picBtnNextFormat.TipoDibottone = ElbeTra.ButtonType.Normal;
             picBtnNextFormat.MouseDown += picBtnNextFormat_MouseDown;
             // 
             // checkShadow
@@ -870,7 +870,7 @@ namespace PaperAgenda2
             picBtnClose.Name = "picBtnClose";
             picBtnClose.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
             picBtnClose.StatoBottone = ElbeTra.ButtonState.Normal;
-            picBtnClose.TipoDibottone = ElbeTra.ButtonType.Button;
+            picBtnClose.TipoDibottone = ElbeTra.ButtonType.Normal;
             picBtnClose.MouseDown += picBtnClose_MouseDown;
             // 
             // pictureBoxVga1
@@ -895,7 +895,7 @@ namespace PaperAgenda2
             BtnFestDays.Name = "BtnFestDays";
             BtnFestDays.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
             BtnFestDays.StatoBottone = ElbeTra.ButtonState.Normal;
-            BtnFestDays.TipoDibottone = ElbeTra.ButtonType.Radio;
+            BtnFestDays.TipoDibottone = ElbeTra.ButtonType.UpDown;
             BtnFestDays.MouseDown += BtnFestDays_MouseDown;
             // 
             // BtnDateView
@@ -913,7 +913,7 @@ namespace PaperAgenda2
             BtnDateView.Name = "BtnDateView";
             BtnDateView.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
             BtnDateView.StatoBottone = ElbeTra.ButtonState.Normal;
-            BtnDateView.TipoDibottone = ElbeTra.ButtonType.Radio;
+            BtnDateView.TipoDibottone = ElbeTra.ButtonType.UpDown;
             BtnDateView.MouseDown += BtnDateView_MouseDown;
             // 
             // BtnPen
@@ -931,7 +931,7 @@ namespace PaperAgenda2
             BtnPen.Name = "BtnPen";
             BtnPen.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
             BtnPen.StatoBottone = ElbeTra.ButtonState.Normal;
-            BtnPen.TipoDibottone = ElbeTra.ButtonType.Radio;
+            BtnPen.TipoDibottone = ElbeTra.ButtonType.UpDown;
             BtnPen.MouseDown += BtnPen_MouseDown;
             // 
             // BtnBackground
@@ -948,7 +948,7 @@ namespace PaperAgenda2
             BtnBackground.Name = "BtnBackground";
             BtnBackground.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
             BtnBackground.StatoBottone = ElbeTra.ButtonState.Normal;
-            BtnBackground.TipoDibottone = ElbeTra.ButtonType.Radio;
+            BtnBackground.TipoDibottone = ElbeTra.ButtonType.UpDown;
             BtnBackground.MouseDown += BtnBackground_MouseDown;
             // 
             // BtnUserProfiles
@@ -966,7 +966,7 @@ namespace PaperAgenda2
             BtnUserProfiles.Name = "BtnUserProfiles";
             BtnUserProfiles.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
             BtnUserProfiles.StatoBottone = ElbeTra.ButtonState.Normal;
-            BtnUserProfiles.TipoDibottone = ElbeTra.ButtonType.Radio;
+            BtnUserProfiles.TipoDibottone = ElbeTra.ButtonType.UpDown;
             BtnUserProfiles.MouseDown += BtnUserProfiles_MouseDown;
             // 
             // BtnFolder
@@ -983,8 +983,8 @@ namespace PaperAgenda2
             BtnFolder.ImageNormal_VGA = (System.Drawing.Image)resources.GetObject("BtnFolder.ImageNormal_VGA");
             BtnFolder.Name = "BtnFolder";
             BtnFolder.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
-            BtnFolder.StatoBottone = ElbeTra.ButtonState.Opened;
-            BtnFolder.TipoDibottone = ElbeTra.ButtonType.Radio;
+            BtnFolder.StatoBottone = ElbeTra.ButtonState.Clicked;
+            BtnFolder.TipoDibottone = ElbeTra.ButtonType.UpDown;
             BtnFolder.MouseDown += BtnFolder_MouseDown;
             // 
             // panTabContainer

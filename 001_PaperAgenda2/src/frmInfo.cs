@@ -185,7 +185,7 @@ namespace PaperAgenda2
 			this.picBtnOK.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
 			this.picBtnOK.StatoBottone = ElbeTra.ButtonState.Normal;
 			this.picBtnOK.TabIndex = 15;
-			this.picBtnOK.TipoDibottone = ElbeTra.ButtonType.PushButton;
+			this.picBtnOK.TipoDibottone = ElbeTra.ButtonType.Normal;
 			this.picBtnOK.MouseDown += new System.Windows.Forms.MouseEventHandler(this.picBtnOK_MouseDown);
 			// 
 			// pictureBoxVga1
@@ -217,7 +217,7 @@ namespace PaperAgenda2
 			this.BtnInfo.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Normal;
 			this.BtnInfo.StatoBottone = ElbeTra.ButtonState.Normal;
 			this.BtnInfo.TabIndex = 20;
-			this.BtnInfo.TipoDibottone = ElbeTra.ButtonType.ToggleButton;
+			this.BtnInfo.TipoDibottone = ElbeTra.ButtonType.UpDown;
 			this.BtnInfo.MouseDown += new System.Windows.Forms.MouseEventHandler(this.BtnInfo_MouseDown);
 			// 
 			// BtnRegister
@@ -236,9 +236,9 @@ namespace PaperAgenda2
 			this.BtnRegister.Name = "BtnRegister";
 			this.BtnRegister.Size = new System.Drawing.Size(21, 22);
 			this.BtnRegister.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Normal;
-			this.BtnRegister.StatoBottone = ElbeTra.ButtonState.Pressed;
+			this.BtnRegister.StatoBottone = ElbeTra.ButtonState.Clicked;
 			this.BtnRegister.TabIndex = 19;
-			this.BtnRegister.TipoDibottone = ElbeTra.ButtonType.ToggleButton;
+			this.BtnRegister.TipoDibottone = ElbeTra.ButtonType.UpDown;
 			this.BtnRegister.MouseDown += new System.Windows.Forms.MouseEventHandler(this.BtnRegister_MouseDown);
 			// 
 			// label1

@@ -23,7 +23,7 @@ namespace ElbeTra
             {
                 // The returned folder always ends with the platform's separator, so callers can
                 // append a file name directly.
-                string exePath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + Path.DirectorySeparatorChar;
+                string exePath = Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath) + Path.DirectorySeparatorChar;
                 return exePath;
             }
         }

@@ -220,9 +220,9 @@ namespace ElbeTra
         public void LoadConfig(string[] fileList, string Selectedfile, bool StretchImage, bool useImage, Color colore)
         {
            // Clearing also drops the "NO FILE SELECTED" entry added by the constructor, so
-           // afterwards index 0 is the first file, and an empty fileList leaves the list with no
-           // items at all.
+           // afterwards index 0 is the first file; an empty fileList gets the placeholder back.
            comboBox1.Items.Clear();
+           if (fileList.Length == 0) comboBox1.Items.Add("NO FILE SELECTED");
 
            for (int i = 0; i < fileList.Length; i++)
            {
@@ -281,8 +281,8 @@ namespace ElbeTra
             }
             set 
             {
-                // Selecting index 0 when the list is empty throws, so LoadConfig with no files and
-                // no match fails here.
+                // The list is never empty: LoadConfig keeps the placeholder when there are no
+                // files.
                 if( value == "NO FILE SELECTED"){
                         comboBox1.SelectedIndex = 0;
                     return;                        
