@@ -74,7 +74,8 @@ namespace Tests
 
             Premi(Trova<picButton>(sp, "picButton4"));
             Assert.Equal(PageSizeSchemas.s_2x2, schema);
-            Assert.Equal(new Size(2 * 200 - 13, 2 * 100 - 13), scelta);
+            int barra = MyUtils_IO.VGASCREEN ? 26 : 13;
+            Assert.Equal(new Size(2 * 200 - barra, 2 * 100 - barra), scelta);
             Assert.False(sp.prop_ControlOpened);
         }
 
