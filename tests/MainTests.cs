@@ -114,6 +114,12 @@ namespace Tests
             Assert.Equal(secondo.ToArgb(), salvata.seg_list[1].SegColor.ToArgb());
             Assert.Equal(10, salvata.seg_list[1].SegWidth);
             Assert.Equal(new[] { new Point(100, 100), new Point(120, 100), new Point(140, 130) }, salvata.seg_list[1].pts);
+            Premi(Trova<picButton>(main, "btnLastPage"));
+            Assert.Equal(DateTime.Today, Pagina.Date);
+            Premi(Trova<picButton>(main, "picBtnPrevMonth"));
+            Assert.Equal(DateTime.Today.AddMonths(-1), Pagina.Date);
+            Premi(Trova<picButton>(main, "btnToday"));
+            Assert.Equal(DateTime.Today, Pagina.Date);
 
             main.Close();
             main.Dispose();
