@@ -418,7 +418,6 @@ namespace PaperAgenda2
 				spostamento = false;
 				floatingToolbar_edit1.DisableAll();
 			}
-			floatingToolbar_edit1.NumeroDiSegmenti = PF.seg_list.Count;
 			picPagina.Invalidate();
 		}
 

@@ -54,6 +54,7 @@ namespace ElbeTra
 
 		public static void setFont(FontFamily family, float size, FontStyle style, Color colore, Color coloreOmbra)
 		{
+			carattere.Dispose();
 			carattere = new Font(family, size, style);
 			pennello.Color = colore;
 			pennelloOmbra.Color = coloreOmbra;

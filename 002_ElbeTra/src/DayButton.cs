@@ -12,6 +12,8 @@ namespace ElbeTra
 	{
 		private System.ComponentModel.IContainer components = null;
 		private System.Windows.Forms.Label lblGiorno;
+		private Font fontNormale;
+		private Font fontGrassetto;
 
 		public event MouseEventHandler Event_Click;
 
@@ -28,6 +30,8 @@ namespace ElbeTra
 		public DayButton()
 		{
 			InitializeComponent();
+			fontNormale = lblGiorno.Font;
+			fontGrassetto = new Font(fontNormale, FontStyle.Bold);
 			AggiornaAspetto();
 		}
 
@@ -65,7 +69,7 @@ namespace ElbeTra
 		private void AggiornaAspetto()
 		{
 			lblGiorno.Text = _Date.Day.ToString();
-			lblGiorno.Font = new Font(lblGiorno.Font, _Grassetto ? FontStyle.Bold : FontStyle.Regular);
+			lblGiorno.Font = _Grassetto ? fontGrassetto : fontNormale;
 			lblGiorno.BackColor = coloriSfondo[(int)prop_ImgType];
 			lblGiorno.ForeColor = coloriTesto[(int)prop_ImgType];
 		}
@@ -82,6 +86,7 @@ namespace ElbeTra
 			{
 				components.Dispose();
 			}
+			if (disposing) fontGrassetto.Dispose();
 			base.Dispose(disposing);
 		}
 
