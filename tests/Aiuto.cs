@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -46,6 +47,32 @@ namespace Tests
             try { azione(); }
             finally { t.Dispose(); }
             return testi;
+        }
+
+        /// <summary>
+        /// Picks the colour at (x, y) of an opened ColorPicker's grid, presses OK and returns the
+        /// colour picked.
+        /// </summary>
+        public static Color ScegliColore(ElbeTra.ColorPicker cp, int x, int y)
+        {
+            Assert.True(cp.prop_ControlOpened);
+            var griglia = Trova<ElbeTra.picBoxPaintable>(cp, "picBoxPaintable1");
+            Invoca(griglia, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
+            Color scelto = ((Bitmap)griglia.Image).GetPixel(x, y);
+            Invoca(Trova<Button>(cp, "button1"), "OnClick", EventArgs.Empty);
+            Assert.False(cp.prop_ControlOpened);
+            return scelto;
+        }
+
+        /// <summary>
+        /// Taps row riga (0 to 7, thinnest first) of an opened ThicknessSelector.
+        /// </summary>
+        public static void ScegliSpessore(ElbeTra.ThicknessSelector ts, int riga)
+        {
+            Assert.True(ts.prop_ControlOpened);
+            var righe = ts.Controls[0];
+            Invoca(righe, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 10, righe.Height * riga / 8 + 2, 0));
+            Assert.False(ts.prop_ControlOpened);
         }
 
         public static T Aperto<T>() where T : Form

@@ -50,17 +50,6 @@ namespace Tests
 
         void Click(string nome, string tab = "tabFolder") { Invoca(Trova<Control>(Trova<TabPage>(form, tab), nome), "OnClick", EventArgs.Empty); }
 
-        Color ScegliColore(string picker)
-        {
-            var cp = Trova<ColorPicker>(form, picker);
-            Assert.True(cp.prop_ControlOpened);
-            var griglia = Trova<picBoxPaintable>(cp, "picBoxPaintable1");
-            Invoca(griglia, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 30, 20, 0));
-            Color scelto = ((Bitmap)griglia.Image).GetPixel(30, 20);
-            Invoca(Trova<Button>(cp, "button1"), "OnClick", EventArgs.Empty);
-            Assert.False(cp.prop_ControlOpened);
-            return scelto;
-        }
 
         [Fact]
         public void Festive_days_and_first_day_reach_the_profile_on_tab_change_and_close_calls_back()
@@ -101,15 +90,11 @@ namespace Tests
         public void Pen_colour_thickness_and_page_size_reach_the_profile()
         {
             Click("btnColorPicker", "tabPen");
-            Color atteso = ScegliColore("colorPicker3");
+            Color atteso = ScegliColore(Trova<ColorPicker>(form, "colorPicker3"), 30, 20);
             Assert.Equal(atteso.ToArgb(), Trova<Button>(Trova<TabPage>(form, "tabPen"), "btnColorPicker").BackColor.ToArgb());
 
             Premi(Trova<picButton>(form, "picBtnChangeThickness"));
-            var spessori = Trova<ThicknessSelector>(form, "thicknessSelector1");
-            Assert.True(spessori.prop_ControlOpened);
-            var righe = spessori.Controls[0];
-            Invoca(righe, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 10, righe.Height - 2, 0));
-            Assert.False(spessori.prop_ControlOpened);
+            ScegliSpessore(Trova<ThicknessSelector>(form, "thicknessSelector1"), 7);
 
             Premi(Trova<picButton>(form, "picBtnPageSize"));
             Premi(Trova<picButton>(Trova<SizePicker>(form, "sizePicker1"), "picButton9"));
@@ -168,7 +153,7 @@ namespace Tests
 
                 Trova<RadioButton>(form, "radioColor").Checked = true;
                 Click("btnColorPicker", "tabPage");
-                Color scelto = ScegliColore("colorPicker1");
+                Color scelto = ScegliColore(Trova<ColorPicker>(form, "colorPicker1"), 30, 20);
                 Trova<TabControl>(form, "tabControl1").SelectedIndex = 3;
                 Assert.False(Profilo().UseImageOnBackground);
                 Assert.Equal(scelto.ToArgb(), Profilo().BackColor);

@@ -91,11 +91,8 @@ namespace Tests
             Color? scelto = null;
             cp.Open_SelectColor(c => scelto = c);
 
-            var griglia = Trova<picBoxPaintable>(cp, "picBoxPaintable1");
-            Invoca(griglia, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 2, 40, 0));
-            Invoca(Trova<Button>(cp, "button1"), "OnClick", EventArgs.Empty);
-            Assert.Equal(((Bitmap)griglia.Image).GetPixel(2, 40).ToArgb(), scelto.Value.ToArgb());
-            Assert.False(cp.prop_ControlOpened);
+            Color pixel = ScegliColore(cp, 2, 40);
+            Assert.Equal(pixel.ToArgb(), scelto.Value.ToArgb());
         }
 
         [Fact]

@@ -71,24 +71,8 @@ namespace Tests
             return bmp;
         }
 
-        Color ScegliColore(int x, int y)
-        {
-            var cp = Trova<ColorPicker>(main, "colorPicker1");
-            Assert.True(cp.prop_ControlOpened);
-            var griglia = Trova<picBoxPaintable>(cp, "picBoxPaintable1");
-            Invoca(griglia, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
-            Color scelto = ((Bitmap)griglia.Image).GetPixel(x, y);
-            Invoca(Trova<Button>(cp, "button1"), "OnClick", EventArgs.Empty);
-            return scelto;
-        }
-
-        void ScegliSpessore(int riga)
-        {
-            var ts = Trova<ThicknessSelector>(main, "thicknessSelector1");
-            Assert.True(ts.prop_ControlOpened);
-            var righe = ts.Controls[0];
-            Invoca(righe, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 10, righe.Height * riga / 8 + 2, 0));
-        }
+        Color ScegliColore(int x, int y) { return Aiuto.ScegliColore(Trova<ColorPicker>(main, "colorPicker1"), x, y); }
+        void ScegliSpessore(int riga) { Aiuto.ScegliSpessore(Trova<ThicknessSelector>(main, "thicknessSelector1"), riga); }
 
         [Fact]
         public void Two_strokes_are_saved_as_todays_page_on_leaving_the_day_and_are_there_after_a_restart()
@@ -219,11 +203,7 @@ namespace Tests
             Assert.True(cfg.Visible);
             Trova<ComboBox>(cfg, "comboStartingDay").SelectedIndex = 1;
             Invoca(Trova<Button>(Trova<TabPage>(cfg, "tabPage"), "btnColorPicker"), "OnClick", EventArgs.Empty);
-            var cp = Trova<ColorPicker>(cfg, "colorPicker1");
-            var griglia = Trova<picBoxPaintable>(cp, "picBoxPaintable1");
-            Invoca(griglia, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 100, 40, 0));
-            Color sfondo = ((Bitmap)griglia.Image).GetPixel(100, 40);
-            Invoca(Trova<Button>(cp, "button1"), "OnClick", EventArgs.Empty);
+            Color sfondo = Aiuto.ScegliColore(Trova<ColorPicker>(cfg, "colorPicker1"), 100, 40);
             Premi(Trova<picButton>(cfg, "picBtnClose"));
 
             Assert.Equal(DayOfWeek.Monday, Trova<NavigationBar>(main, "navigationBar1").prop_FirstDayOfWeek);
