@@ -77,10 +77,11 @@ namespace PaperAgenda2
 		}
 
 		/// <summary>
-		/// On the device every form fills the screen.
+		/// On the device every form fills the screen, with no border.
 		/// </summary>
 		private static void RiempiSchermo(Form f)
 		{
+			f.FormBorderStyle = FormBorderStyle.None;
 			f.StartPosition = FormStartPosition.Manual;
 			f.Bounds = Screen.PrimaryScreen.WorkingArea;
 		}
