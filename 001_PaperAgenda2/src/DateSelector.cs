@@ -739,6 +739,7 @@ namespace PaperAgenda2
             // 
             // tabControl1
             // 
+            this.tabControl1.Alignment = System.Windows.Forms.TabAlignment.Bottom;
             this.tabControl1.Controls.Add(this.tabCalendar);
             this.tabControl1.Controls.Add(this.tabTree);
             this.tabControl1.Controls.Add(this.tabAll);
@@ -760,6 +761,7 @@ namespace PaperAgenda2
             // 
             // monthCalendar1
             // 
+            this.monthCalendar1.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Regular);
             this.monthCalendar1.Location = new System.Drawing.Point(7, 7);
             this.monthCalendar1.MaxSelectionCount = 1;
             this.monthCalendar1.Name = "monthCalendar1";

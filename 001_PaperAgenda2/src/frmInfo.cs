@@ -291,6 +291,7 @@ namespace PaperAgenda2
 			// 
 			// tabControl1
 			// 
+			this.tabControl1.Alignment = System.Windows.Forms.TabAlignment.Bottom;
 			this.tabControl1.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
 				| System.Windows.Forms.AnchorStyles.Right)));
 			this.tabControl1.Controls.Add(this.tabPage1);
@@ -373,7 +374,7 @@ namespace PaperAgenda2
 			this.lblCode.ForeColor = System.Drawing.Color.White;
 			this.lblCode.Location = new System.Drawing.Point(0, 2);
 			this.lblCode.Name = "lblCode";
-			this.lblCode.Size = new System.Drawing.Size(224, 25);
+			this.lblCode.Size = new System.Drawing.Size(224, 30);
 			this.lblCode.Text = "_ 2 4 _ _";
 			this.lblCode.TextAlign = System.Drawing.ContentAlignment.TopCenter;
 			// 
