@@ -132,9 +132,6 @@ namespace ElbeTra
 			// 
 			// picBoxSpessori
 			// 
-			this.picBoxSpessori.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
-						| System.Windows.Forms.AnchorStyles.Left)
-						| System.Windows.Forms.AnchorStyles.Right)));
 			this.picBoxSpessori.Location = new System.Drawing.Point(3, 3);
 			this.picBoxSpessori.Name = "picBoxSpessori";
 			this.picBoxSpessori.Size = new System.Drawing.Size(100, 160);
