@@ -140,9 +140,16 @@ namespace Tests
             MyUtils_IO.createBackgroundDirIfNotExist();
             string immagine = MyUtils_IO.PathBackgroundFiles + "prova.png";
             using (var bmp = new Bitmap(8, 8)) bmp.Save(immagine);
+            string rotta = MyUtils_IO.PathBackgroundFiles + "rotta.png";
+            File.WriteAllText(rotta, "not an image");
             try
             {
                 form.SetConfigFile(ref usr, ref cfg, null);
+                // A file that cannot be read leaves the image before it whole.
+                var picker = Trova<BackgroundPicker>(form, "backgroundPicker1");
+                Record.Exception(() => Premi(Trova<picButton>(picker, "picBtnRight")));
+                Assert.Equal(8, picker.immagineBase.Width);
+                Premi(Trova<picButton>(picker, "picBtnLeft"));
                 Trova<RadioButton>(form, "radioImage").Checked = true;
                 Trova<RadioButton>(form, "radioTiled").Checked = true;
                 Trova<TabControl>(form, "tabControl1").SelectedIndex = 2;
@@ -161,6 +168,7 @@ namespace Tests
             finally
             {
                 File.Delete(immagine);
+                File.Delete(rotta);
             }
         }
 

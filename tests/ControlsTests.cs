@@ -90,6 +90,9 @@ namespace Tests
             cp.squaresize = new Size(5, 3);
             Color? scelto = null;
             cp.Open_SelectColor(c => scelto = c);
+            // The grey strip is empty until a colour is picked on the grid; a touch on it picks
+            // nothing.
+            Invoca(Trova<picBoxPaintable>(cp, "picBoxPaintable2"), "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
 
             Color pixel = ScegliColore(cp, 2, 40);
             Assert.Equal(pixel.ToArgb(), scelto.Value.ToArgb());

@@ -51,6 +51,7 @@ namespace Tests
                 Assert.Equal(new[] { new Point(-3, 40), new Point(200, 480), new Point(201, 481) }, letto.seg_list[1].pts);
 
                 PapFile_Factory.Salva(MyUtils_IO.getFileName(data.AddMonths(1)), Pagina(data.AddMonths(1)));
+                File.WriteAllText(cartella + "Thumbs.db", "");
                 Assert.Equal(new[] { "20310507", "20310607" }, MyUtils_IO.getFileList());
                 Assert.Equal(data.AddMonths(1), MyUtils_IO.getLastExistingDate());
                 Assert.True(MyUtils_IO.checkIfDayExist(data));

@@ -41,6 +41,8 @@ namespace Tests
                 var cal = Trova<MonthCalendar>(ds, "monthCalendar1");
                 Assert.Equal(new[] { d1, d2, d3 }, cal.BoldedDates);
                 Assert.NotNull(Trova<picBoxPaintable>(ds, "picBoxPaintable1").Image);
+                var rotta = new DateTime(2031, 5, 21);
+                File.WriteAllText(MyUtils_IO.getFileName(rotta), "<PAP><Date>not closed");
 
                 var testi = Rispondi("Yes", () => Premi(Trova<picButton>(ds, "picBtnNext")));
                 Assert.Single(testi);
@@ -50,6 +52,24 @@ namespace Tests
                 testi = Rispondi("No", () => Premi(Trova<picButton>(ds, "picBtnPrev")));
                 Assert.Contains(d1.ToLongDateString(), testi.Single());
                 Assert.True(File.Exists(MyUtils_IO.getFileName(new DateTime(2031, 5, 9))));
+
+                // A move whose save fails keeps the page at its old day, forward or back.
+                Directory.CreateDirectory(MyUtils_IO.getFileName(new DateTime(2031, 5, 10)));
+                testi = Rispondi("OK", () => Premi(Trova<picButton>(ds, "picBtnNext")));
+                Assert.Contains("Cannot write file", testi.Single());
+                Assert.True(File.Exists(MyUtils_IO.getFileName(new DateTime(2031, 5, 9))));
+                cal.SelectionStart = d3;
+                Directory.CreateDirectory(MyUtils_IO.getFileName(d3.AddDays(-1)));
+                Assert.Contains("Cannot write file", Rispondi("OK", () => Premi(Trova<picButton>(ds, "picBtnPrev"))).Single());
+                Assert.True(File.Exists(MyUtils_IO.getFileName(d3)));
+
+                // A page that cannot be read leaves no day selected, so Delete cannot remove the
+                // page previewed before it.
+                cal.SelectionStart = d3;
+                cal.SelectionStart = rotta;
+                Assert.Empty(Rispondi("Yes", () => Premi(Trova<picButton>(ds, "picBtnDel"))));
+                Assert.True(File.Exists(MyUtils_IO.getFileName(d3)));
+                File.Delete(MyUtils_IO.getFileName(rotta));
 
                 cal.SelectionStart = d3;
                 Rispondi("Yes", () => Premi(Trova<picButton>(ds, "picBtnDel")));

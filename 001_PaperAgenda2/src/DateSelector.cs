@@ -193,7 +193,9 @@ namespace PaperAgenda2
             }
             catch (Exception)
             {
-                // If loading fails, the previous bitmap and buttons are left as they were.
+                // If loading fails, no day is selected, so delete and move cannot act on the
+                // page that is still in PF.
+                NoDateSelected();
                 return;
             }
 
@@ -258,6 +260,7 @@ namespace PaperAgenda2
             // The rectangle is drawn at Width-1/Height-1 because DrawRectangle also paints the
             // right and bottom edge pixels. Full size would fall outside the bitmap.
             g_bitmap.DrawRectangle(pennagray, 0, 0, secondBitmap.Width - 1, secondBitmap.Height - 1);
+            g_bitmap.Dispose();
             this.picBoxPaintable1.Image = secondBitmap;
         }
 		
@@ -281,6 +284,7 @@ namespace PaperAgenda2
 			if(PF != null && PF.seg_list.Count > 0)
 				for (int i = 0; i < PF.seg_list.Count; i++)
 					DrawSegment(g_bitmap, PF.seg_list[i]);
+			g_bitmap.Dispose();
 		}
 
         private void DrawSegment(Graphics g, Seg seg)
@@ -565,11 +569,11 @@ namespace PaperAgenda2
 					else return;
 				}
     			
-				// The old file name is built from PF.Date, so the file must be deleted before
-				// PF.Date is changed. SaveFile then writes the page under the new date.
-				MyUtils_IO.DeletePapFile(MyUtils_IO.getFileName(PF.Date));
+				// The old file name is taken from PF.Date before it changes. SaveFile writes the
+				// page under the new date, and only when it succeeds is the old file deleted.
+				string vecchioFile = MyUtils_IO.getFileName(PF.Date);
 				PF.Date = giornoDiDestinazione;
-				SaveFile();
+				if (SaveFile()) MyUtils_IO.DeletePapFile(vecchioFile);
 				
 				switch(tabControl1.SelectedIndex)
 				{
@@ -634,11 +638,11 @@ namespace PaperAgenda2
 					else return;
 				}
     			
-				// The old file must be deleted while PF.Date still names it. The page is then
-				// saved under the new date.
-				MyUtils_IO.DeletePapFile(MyUtils_IO.getFileName(PF.Date));
+				// The old file name is kept while PF.Date still names it. The page is saved under
+				// the new date, and the old file is deleted only once that save succeeds.
+				string vecchioFile = MyUtils_IO.getFileName(PF.Date);
 				PF.Date = giornoDiDestinazione;
-				SaveFile();
+				if (SaveFile()) MyUtils_IO.DeletePapFile(vecchioFile);
 				
 				switch(tabControl1.SelectedIndex)
 				{
@@ -672,16 +676,19 @@ namespace PaperAgenda2
 			}
 		}
 		
-		public void SaveFile()
+		public bool SaveFile()
 		{
             try
             {
-                // A write failure is reported to the user and not rethrown.
+                // A write failure is reported to the user and not rethrown; false tells the
+                // caller the page was not written.
                 PapFile_Factory.Salva(MyUtils_IO.getFileName(PF.Date), PF);
+                return true;
             }
             catch (Exception)
             {
                 MessageBox.Show("Cannot write file, please check your data folder configuration", "Error");
+                return false;
             }
 		}
 		

@@ -745,7 +745,8 @@ namespace PaperAgenda2 {
         private void UpdateForm() {
             // aggiorna preview
             btnColorDate.BackColor = CFG._DateColor;
-            btnColorDateShadow.BackColor = CFG._DateColorShadow;
+            // While the shadow box is unticked the button keeps its light grey.
+            btnColorDateShadow.BackColor = checkShadow.Checked ? CFG._DateColorShadow : Color.LightGray;
 
             // visualizza l'attuale schema
             btnColorPicker.BackColor = CFG._PenColor;

@@ -288,6 +288,7 @@ namespace ElbeTra
                 this.tb += stepb;
                 this.x++;
             }
+            this.gr.Dispose();
         }
 
         /// <summary>
@@ -365,6 +366,7 @@ namespace ElbeTra
                 this.b -= this.stepOriz;
             }
             this.b = 0;
+            this.gr.Dispose();
 
             // The picture box is narrowed to the columns actually drawn. On a VGA screen it is
             // half that width, matching the doubled squares.
@@ -500,8 +502,8 @@ namespace ElbeTra
             this.actualPosition.Y = e.Y;
 
             // Moves outside the strip are ignored rather than clamped. Edge pixels 0 are never
-            // picked.
-            if (e.X > 0 && e.X < this.picBoxPaintable2.Width && e.Y > 0 && e.Y < this.picBoxPaintable2.Height)
+            // picked, and nothing is picked before the strip is first built.
+            if (this.picBoxPaintable2.Image != null && e.X > 0 && e.X < this.picBoxPaintable2.Width && e.Y > 0 && e.Y < this.picBoxPaintable2.Height)
             {
                 this.actualBar = e.X;
 

@@ -293,13 +293,13 @@ namespace ElbeTra
         }
 
         /// <summary>
-        /// Sorting full paths from one folder orders "yyyyMMdd" names by date. Then only the 8
-        /// characters after the last separator are kept. Every file in the folder is cut this way,
-        /// so each name must be at least 8 characters long.
+        /// Only ".pap" files are listed, as getHowManyPapFiles counts them. Sorting full paths from
+        /// one folder orders "yyyyMMdd" names by date. Then only the 8 characters after the last
+        /// separator are kept.
         /// </summary>
         public static string[] getFileList()
         {
-            string[] allfiles = Directory.GetFiles(PathPapFiles);
+            string[] allfiles = Directory.GetFiles(PathPapFiles, "*.pap");
             ArrayList myarray = new ArrayList();
             myarray.AddRange(allfiles);
             myarray.Sort();

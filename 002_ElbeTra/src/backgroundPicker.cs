@@ -204,6 +204,7 @@ namespace ElbeTra
             {
                 components.Dispose();
             }
+            if (disposing && immagineBase != null) immagineBase.Dispose();
             base.Dispose(disposing);
         }
 
@@ -390,13 +391,13 @@ namespace ElbeTra
             //carico immagine di sfondo
             if (comboBox1.SelectedIndex >= 0 && comboBox1.SelectedItem.ToString() !="NO FILE SELECTED")
             {
-                // The old bitmap is released before the next one is loaded so that images do not
+                // The next bitmap is loaded first, so a file that cannot be opened throws while the
+                // old image is still whole; the old one is then released so that images do not
                 // pile up while the user browses.
+                Image nuovaImmagine = new Bitmap(MyUtils_IO.PathBackgroundFiles + comboBox1.SelectedItem);
                 immagineBase.Dispose();
                 System.GC.Collect();
-                // If the file cannot be opened, the Bitmap constructor throws after the old image
-                // was already disposed.
-                immagineBase = new Bitmap(MyUtils_IO.PathBackgroundFiles + comboBox1.SelectedItem);
+                immagineBase = nuovaImmagine;
             }
             
             picBoxPaintable1.Refresh();
