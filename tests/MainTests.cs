@@ -194,9 +194,13 @@ namespace Tests
             var ds = Aperto<DateSelector>();
             Assert.True(ds.Visible);
             Assert.True(File.Exists(MyUtils_IO.getFileName(DateTime.Today)));
+            // A page that cannot be read is told of, and the day opens on an empty page.
+            File.WriteAllText(MyUtils_IO.getFileName(DateTime.Today.AddDays(-3)), "<PAP><Date>not closed");
             Trova<MonthCalendar>(ds, "monthCalendar1").SelectionStart = DateTime.Today.AddDays(-3);
-            Premi(Trova<picButton>(ds, "picBtnOK"));
+            Assert.Contains("Cannot read", Rispondi("OK", () => Premi(Trova<picButton>(ds, "picBtnOK"))).Single());
             Assert.Equal(DateTime.Today.AddDays(-3), Pagina.Date);
+            Assert.Empty(Pagina.seg_list);
+            File.Delete(MyUtils_IO.getFileName(DateTime.Today.AddDays(-3)));
 
             Strumento("Config");
             var cfg = Aperto<frmConfiguration>();

@@ -149,11 +149,14 @@ namespace PaperAgenda2
 		}
 
 		/// <summary>
-		/// Loads the shown day's page, or starts an empty one at the profile's page size.
+		/// Loads the shown day's page, or starts an empty one at the profile's page size. A page
+		/// that cannot be read is told of once the empty page is in place, as the message box
+		/// repaints the page behind it.
 		/// </summary>
 		private void CaricaPagina()
 		{
 			PF = null;
+			bool illeggibile = false;
 			if (MyUtils_IO.checkIfDayExist(dataCorrente))
 			{
 				try
@@ -162,8 +165,7 @@ namespace PaperAgenda2
 				}
 				catch (Exception)
 				{
-					MessageBox.Show("Cannot read the page of " + dataCorrente.ToLongDateString(), "Error");
-					PF = null;
+					illeggibile = true;
 				}
 			}
 			if (PF == null)
@@ -182,6 +184,7 @@ namespace PaperAgenda2
 			picPagina.Size = PF.PageSize;
 			navigationBar1.prop_SelectedDate = dataCorrente;
 			picPagina.Invalidate();
+			if (illeggibile) MessageBox.Show("Cannot read the page of " + dataCorrente.ToLongDateString(), "Error");
 		}
 
 		private void SalvaPagina()
