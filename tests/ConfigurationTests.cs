@@ -145,11 +145,12 @@ namespace Tests
             try
             {
                 form.SetConfigFile(ref usr, ref cfg, null);
-                // A file that cannot be read leaves the image before it whole.
+                // A file that cannot be read leaves no image.
                 var picker = Trova<BackgroundPicker>(form, "backgroundPicker1");
-                Record.Exception(() => Premi(Trova<picButton>(picker, "picBtnRight")));
-                Assert.Equal(8, picker.immagineBase.Width);
+                Premi(Trova<picButton>(picker, "picBtnRight"));
+                Assert.Null(picker.immagineBase);
                 Premi(Trova<picButton>(picker, "picBtnLeft"));
+                Assert.Equal(8, picker.immagineBase.Width);
                 Trova<RadioButton>(form, "radioImage").Checked = true;
                 Trova<RadioButton>(form, "radioTiled").Checked = true;
                 Trova<TabControl>(form, "tabControl1").SelectedIndex = 2;

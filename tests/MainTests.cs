@@ -202,13 +202,17 @@ namespace Tests
             Assert.Empty(Pagina.seg_list);
             File.Delete(MyUtils_IO.getFileName(DateTime.Today.AddDays(-3)));
 
+            File.WriteAllText(MyUtils_IO.PathBackgroundFiles + "rotta.png", "not an image");
             Strumento("Config");
             var cfg = Aperto<frmConfiguration>();
             Assert.True(cfg.Visible);
             Trova<ComboBox>(cfg, "comboStartingDay").SelectedIndex = 1;
             Invoca(Trova<Button>(Trova<TabPage>(cfg, "tabPage"), "btnColorPicker"), "OnClick", EventArgs.Empty);
             Color sfondo = Aiuto.ScegliColore(Trova<ColorPicker>(cfg, "colorPicker1"), 100, 40);
+            // An image that cannot be read leaves the plain colour.
+            Trova<RadioButton>(cfg, "radioImage").Checked = true;
             Premi(Trova<picButton>(cfg, "picBtnClose"));
+            File.Delete(MyUtils_IO.PathBackgroundFiles + "rotta.png");
 
             Assert.Equal(DayOfWeek.Monday, Trova<NavigationBar>(main, "navigationBar1").prop_FirstDayOfWeek);
             using (var bmp = Dipingi())

@@ -116,7 +116,16 @@ namespace PaperAgenda2
 			if (immagineSfondo != null) immagineSfondo.Dispose();
 			immagineSfondo = null;
 			if (CFG.UseImageOnBackground && File.Exists(MyUtils_IO.PathBackgroundFiles + CFG.BackgroundFile))
-				immagineSfondo = new Bitmap(MyUtils_IO.PathBackgroundFiles + CFG.BackgroundFile);
+			{
+				// An image that cannot be read leaves the plain background colour.
+				try
+				{
+					immagineSfondo = new Bitmap(MyUtils_IO.PathBackgroundFiles + CFG.BackgroundFile);
+				}
+				catch (Exception)
+				{
+				}
+			}
 
 			floatingToolbar_tools1.Colore = CFG._PenColor;
 			floatingToolbar_tools1.Spessore = CFG.PenWidth;

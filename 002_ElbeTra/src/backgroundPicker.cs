@@ -391,13 +391,19 @@ namespace ElbeTra
             //carico immagine di sfondo
             if (comboBox1.SelectedIndex >= 0 && comboBox1.SelectedItem.ToString() !="NO FILE SELECTED")
             {
-                // The next bitmap is loaded first, so a file that cannot be opened throws while the
-                // old image is still whole; the old one is then released so that images do not
-                // pile up while the user browses.
-                Image nuovaImmagine = new Bitmap(MyUtils_IO.PathBackgroundFiles + comboBox1.SelectedItem);
-                immagineBase.Dispose();
+                // The old bitmap is released before the next one is loaded so that images do not
+                // pile up while the user browses. A file that cannot be opened leaves no image, as
+                // when none is loaded.
+                if (immagineBase != null) immagineBase.Dispose();
                 System.GC.Collect();
-                immagineBase = nuovaImmagine;
+                try
+                {
+                    immagineBase = new Bitmap(MyUtils_IO.PathBackgroundFiles + comboBox1.SelectedItem);
+                }
+                catch (Exception)
+                {
+                    immagineBase = null;
+                }
             }
             
             picBoxPaintable1.Refresh();
