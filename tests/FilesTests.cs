@@ -58,6 +58,11 @@ namespace Tests
                 Assert.False(MyUtils_IO.checkIfDayExist(data.AddDays(1)));
                 Assert.Equal(new[] { data }, MyUtils_IO.getGiorniEsistenti(2031, 5));
                 Assert.Equal(2, MyUtils_IO.getHowManyPapFiles(MyUtils_IO.PathPapFiles));
+
+                // A page whose strokes were all cleared loads back empty.
+                PapFile_Factory.Salva(MyUtils_IO.getFileName(data), new PapFile { Date = data, PageSize = new Size(240, 500) });
+                PapFile_Factory.Carica(MyUtils_IO.getFileName(data), ref letto);
+                Assert.Empty(letto.seg_list);
             }
             finally
             {

@@ -81,7 +81,8 @@ namespace ElbeTra
             }
             set
             {
-                this.tempStrArray = value;
+                // A page with no strokes has no "S" element, and the serializer then passes null.
+                this.tempStrArray = value ?? new string[0];
 
                 // seg_list[i] is read back by index, so seg_list must be empty when this setter
                 // runs. Otherwise the width, colour and points go to the wrong entry.
