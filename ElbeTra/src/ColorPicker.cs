@@ -256,13 +256,13 @@ namespace ElbeTra
             this.tr = selCol.R;
             this.tg = selCol.G;
             this.tb = selCol.B;
-            this.stepr = (float)(127 - selCol.R) / (float)this.picBoxPaintable2.Width;
-            this.stepg = (float)(127 - selCol.G) / (float)this.picBoxPaintable2.Width;
-            this.stepb = (float)(127 - selCol.B) / (float)this.picBoxPaintable2.Width;
+            this.stepr = (float)(127 - selCol.R) / this.picBoxPaintable2.Width;
+            this.stepg = (float)(127 - selCol.G) / this.picBoxPaintable2.Width;
+            this.stepb = (float)(127 - selCol.B) / this.picBoxPaintable2.Width;
 
-            if (selCol.R == 0) this.stepr = (float)127 / (float)this.picBoxPaintable2.Width;
-            if (selCol.G == 0) this.stepg = (float)127 / (float)this.picBoxPaintable2.Width;
-            if (selCol.B == 0) this.stepb = (float)127 / (float)this.picBoxPaintable2.Width;
+            if (selCol.R == 0) this.stepr = 127f / this.picBoxPaintable2.Width;
+            if (selCol.G == 0) this.stepg = 127f / this.picBoxPaintable2.Width;
+            if (selCol.B == 0) this.stepb = 127f / this.picBoxPaintable2.Width;
 
             // A channel already at 127 stays constant along the strip.
             if (selCol.R == 127) this.stepr = 0;

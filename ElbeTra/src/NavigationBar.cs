@@ -61,7 +61,7 @@ namespace ElbeTra {
       set {
 
         this._Sun_WorkingDay = value;
-        which= ((int)7-(int)_firstDayOfWeek);
+        which = 7 - (int)_firstDayOfWeek;
         if (which > 6) which -= 7;
         MakeControl_WorkingDay(which, value);        
       }
@@ -72,7 +72,7 @@ namespace ElbeTra {
       }
       set {
         this._Mon_WorkingDay = value;
-        which= ((int)7-((int)_firstDayOfWeek-1));
+        which = 7 - ((int)_firstDayOfWeek - 1);
         if (which > 6) which -= 7;
         MakeControl_WorkingDay(which, value);        
       }
@@ -83,7 +83,7 @@ namespace ElbeTra {
       }
       set {
         this._Tue_WorkingDay = value;
-        which= ((int)7-((int)_firstDayOfWeek-2));
+        which = 7 - ((int)_firstDayOfWeek - 2);
         if (which > 6) which -= 7;
         MakeControl_WorkingDay(which, value);        
       }
@@ -94,7 +94,7 @@ namespace ElbeTra {
       }
       set {
         this._Wed_WorkingDay = value;
-        which= ((int)7-((int)_firstDayOfWeek-3));
+        which = 7 - ((int)_firstDayOfWeek - 3);
         if (which > 6) which -= 7;
         MakeControl_WorkingDay(which, value);        
       }
@@ -105,7 +105,7 @@ namespace ElbeTra {
       }
       set {
         this._Thu_WorkingDay = value;
-        which= ((int)7-((int)_firstDayOfWeek-4));
+        which = 7 - ((int)_firstDayOfWeek - 4);
         if (which > 6) which -= 7;
         MakeControl_WorkingDay(which, value);        
       }
@@ -116,7 +116,7 @@ namespace ElbeTra {
       }
       set {
         this._Fri_WorkingDay = value;
-        which= ((int)7-((int)_firstDayOfWeek-5));
+        which = 7 - ((int)_firstDayOfWeek - 5);
         if (which > 6) which -= 7;
         MakeControl_WorkingDay(which, value);        
       }
@@ -127,7 +127,7 @@ namespace ElbeTra {
       }
       set {
         this._Sat_WorkingDay = value;
-        which= ((int)7-((int)_firstDayOfWeek-6));
+        which = 7 - ((int)_firstDayOfWeek - 6);
         if (which > 6) which -= 7;
         MakeControl_WorkingDay(which, value);        
       }

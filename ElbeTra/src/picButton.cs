@@ -61,7 +61,7 @@ namespace ElbeTra
             set
             {
                 _stato_bottone = value;
-                switch ((ButtonState)value)
+                switch (value)
                 {
                     case ButtonState.Clicked:
                         if (MyUtils_IO.VGASCREEN)
