@@ -23,8 +23,7 @@ namespace ElbeTra
             {
                 // The returned folder always ends with the platform's separator, so callers can
                 // append a file name directly.
-                string exePath = Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath) + Path.DirectorySeparatorChar;
-                return exePath;
+                return Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath) + Path.DirectorySeparatorChar;
             }
         }
         /// <summary>
@@ -130,7 +129,7 @@ namespace ElbeTra
         /// This starts as the default Paps folder next to the executable; setPapFolder can replace
         /// it.
         /// </summary>
-        private static string realPathPapFiles = realPathPapFiles = PathApp + "Paps" + Path.DirectorySeparatorChar;                                           
+        private static string realPathPapFiles = PathApp + "Paps" + Path.DirectorySeparatorChar;                                           
         /// <summary>
         /// Shared by every caller, and cleared and rebuilt on each getGiorniEsistenti call.
         /// </summary>
@@ -160,13 +159,11 @@ namespace ElbeTra
         /// </summary>
         public static string getFileName(DateTime data)
         {
-            string filename = PathPapFiles + data.ToString("yyyyMMdd") + ".pap";
-            return filename;
+            return PathPapFiles + data.ToString("yyyyMMdd") + ".pap";
         }
         public static bool checkIfFileExists(string filename)
         {
-            bool esiste = File.Exists(filename);
-            return esiste;
+            return File.Exists(filename);
         }
         /// <summary>
         /// Expects day, month and year at fixed positions with one separator character between
@@ -238,25 +235,20 @@ namespace ElbeTra
         }
 
         /// <summary>
-        /// This scratch value is static, so it is shared by every call to UpdateGiorniEsistenti.
-        /// </summary>
-        static DateTime tempDateTime;
-        /// <summary>
         /// Day numbers past the end of the month make the DateTime constructor throw, and the catch
         /// skips them. This lets one loop to 32 cover months of any length.
         /// </summary>
         static private void UpdateGiorniEsistenti(int year, int month)
         {
             _giorniesistenti.Clear();
-            DateTime untilDay = new DateTime(year, month, 1);
             for (int j = 1; j <= 32; j++)
             {
                 try
                 {
-                    tempDateTime = new DateTime(year, month, j);
-                    if (File.Exists(getFileName(tempDateTime)))
+                    DateTime giorno = new DateTime(year, month, j);
+                    if (File.Exists(getFileName(giorno)))
                     {
-                        _giorniesistenti.Add(tempDateTime);
+                        _giorniesistenti.Add(giorno);
                     }
                 }
                 catch (ArgumentOutOfRangeException)
@@ -528,8 +520,7 @@ namespace ElbeTra
         {
             get
             {
-                string todaydateCompact = todaydate.ToString("yyyyMMdd") + ".bmp";
-                return todaydateCompact;
+                return todaydate.ToString("yyyyMMdd") + ".bmp";
             }
         }
 

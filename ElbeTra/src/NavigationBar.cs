@@ -13,8 +13,6 @@ namespace ElbeTra {
     
     private DateTime tempFirstDayOfWeek = System.DateTime.Today;
 
-    private int diff;
-
     bool _Sun_WorkingDay = true;
     bool _Mon_WorkingDay = true;
     bool _Tue_WorkingDay = true;
@@ -26,8 +24,6 @@ namespace ElbeTra {
     private System.DayOfWeek _firstDayOfWeek;
         
     private DateTime _selectedDate = DateTime.Now;
-
-    int which;
 
     /// <summary>
     /// Required designer variable.
@@ -61,7 +57,7 @@ namespace ElbeTra {
       set {
 
         this._Sun_WorkingDay = value;
-        which = 7 - (int)_firstDayOfWeek;
+        int which = 7 - (int)_firstDayOfWeek;
         if (which > 6) which -= 7;
         MakeControl_WorkingDay(which, value);        
       }
@@ -72,7 +68,7 @@ namespace ElbeTra {
       }
       set {
         this._Mon_WorkingDay = value;
-        which = 7 - ((int)_firstDayOfWeek - 1);
+        int which = 7 - ((int)_firstDayOfWeek - 1);
         if (which > 6) which -= 7;
         MakeControl_WorkingDay(which, value);        
       }
@@ -83,7 +79,7 @@ namespace ElbeTra {
       }
       set {
         this._Tue_WorkingDay = value;
-        which = 7 - ((int)_firstDayOfWeek - 2);
+        int which = 7 - ((int)_firstDayOfWeek - 2);
         if (which > 6) which -= 7;
         MakeControl_WorkingDay(which, value);        
       }
@@ -94,7 +90,7 @@ namespace ElbeTra {
       }
       set {
         this._Wed_WorkingDay = value;
-        which = 7 - ((int)_firstDayOfWeek - 3);
+        int which = 7 - ((int)_firstDayOfWeek - 3);
         if (which > 6) which -= 7;
         MakeControl_WorkingDay(which, value);        
       }
@@ -105,7 +101,7 @@ namespace ElbeTra {
       }
       set {
         this._Thu_WorkingDay = value;
-        which = 7 - ((int)_firstDayOfWeek - 4);
+        int which = 7 - ((int)_firstDayOfWeek - 4);
         if (which > 6) which -= 7;
         MakeControl_WorkingDay(which, value);        
       }
@@ -116,7 +112,7 @@ namespace ElbeTra {
       }
       set {
         this._Fri_WorkingDay = value;
-        which = 7 - ((int)_firstDayOfWeek - 5);
+        int which = 7 - ((int)_firstDayOfWeek - 5);
         if (which > 6) which -= 7;
         MakeControl_WorkingDay(which, value);        
       }
@@ -127,7 +123,7 @@ namespace ElbeTra {
       }
       set {
         this._Sat_WorkingDay = value;
-        which = 7 - ((int)_firstDayOfWeek - 6);
+        int which = 7 - ((int)_firstDayOfWeek - 6);
         if (which > 6) which -= 7;
         MakeControl_WorkingDay(which, value);        
       }
@@ -214,7 +210,7 @@ namespace ElbeTra {
     private void CalculateWeek() {
 
       //Calcola di quanti giorni di anticipo parte l'inizio della settimana
-      diff = (int)_selectedDate.DayOfWeek - (int)_firstDayOfWeek;
+      int diff = (int)_selectedDate.DayOfWeek - (int)_firstDayOfWeek;
       if (diff<0)
         diff = 7 + diff;
 

@@ -28,20 +28,6 @@ namespace ElbeTra
         [XmlElement("PageSize")]
         public Size PageSize;
 
-        [XmlIgnore]
-        private string[] tempStrArray;
-
-        [XmlIgnore]
-        private string[] tempPtArray;
-
-        [XmlIgnore]
-        private string[] tempParameterArray;
-
-        /// <summary>
-        /// This is not marked XmlIgnore, but it is private, so XmlSerializer does not write it.
-        /// </summary>
-        private Seg tempSeg;
-
         #endregion 
 
         /// <summary>
@@ -57,10 +43,10 @@ namespace ElbeTra
         /// </summary>
         public void Add_Seg(Seg nuovo_segmento)
         {
-            tempSeg = new Seg(nuovo_segmento.SegColor);
-            tempSeg.pts = nuovo_segmento.pts;
-            tempSeg.SegWidth = nuovo_segmento.SegWidth;
-            this.seg_list.Add(this.tempSeg);
+            Seg copia = new Seg(nuovo_segmento.SegColor);
+            copia.pts = nuovo_segmento.pts;
+            copia.SegWidth = nuovo_segmento.SegWidth;
+            this.seg_list.Add(copia);
         }
 
         [XmlElement("S")]
@@ -82,28 +68,28 @@ namespace ElbeTra
             set
             {
                 // A page with no strokes has no "S" element, and the serializer then passes null.
-                this.tempStrArray = value ?? new string[0];
+                string[] strokes = value ?? new string[0];
 
                 // seg_list[i] is read back by index, so seg_list must be empty when this setter
                 // runs. Otherwise the width, colour and points go to the wrong entry.
-                for (int i = 0; i < this.tempStrArray.Length; i++)
+                for (int i = 0; i < strokes.Length; i++)
                 {
                     seg_list.Add(new Seg());
 
-                    this.tempPtArray = this.tempStrArray[i].Split(new char[1] { '#' });
-                    this.tempParameterArray = this.tempPtArray[0].Split(new char[1] { '@' });
+                    string[] points = strokes[i].Split(new char[1] { '#' });
+                    string[] parameters = points[0].Split(new char[1] { '@' });
 
-                    seg_list[i].SegWidth = int.Parse(this.tempParameterArray[0]);
+                    seg_list[i].SegWidth = int.Parse(parameters[0]);
                     // The colour is a signed ARGB integer, as Color.ToArgb returns it, so opaque
                     // colours are negative.
-                    seg_list[i].SegColor = Color.FromArgb(int.Parse(this.tempParameterArray[1]));
+                    seg_list[i].SegColor = Color.FromArgb(int.Parse(parameters[1]));
 
-                    for (int j = 1; j < this.tempPtArray.Length; j++)
+                    for (int j = 1; j < points.Length; j++)
                     {
                         // Each point is split at its first comma, giving X before the comma and Y
                         // after it.
-                        this.seg_list[i].pts.Add(new Point(int.Parse(tempPtArray[j].Substring(0, this.tempPtArray[j].IndexOf(','))),
-                        int.Parse(tempPtArray[j].Substring(this.tempPtArray[j].IndexOf(',') + 1, this.tempPtArray[j].Length - (this.tempPtArray[j].IndexOf(',') + 1)))));
+                        this.seg_list[i].pts.Add(new Point(int.Parse(points[j].Substring(0, points[j].IndexOf(','))),
+                        int.Parse(points[j].Substring(points[j].IndexOf(',') + 1, points[j].Length - (points[j].IndexOf(',') + 1)))));
                     }
                 }
             }

@@ -51,12 +51,11 @@ namespace ElbeTra
         }
 
 
-        Size tmpSize=new Size(1,1);
         Size pansize = new Size(100, 100);
-        static int w = 10;
-        static int h = 10;
         public Size getPanelDimension_inPixel(PageSizeSchemas schema,Size areasize)
         {
+            int w = 10;
+            int h = 10;
             switch (schema)
             {
                 case PageSizeSchemas.s_1x1:
@@ -102,9 +101,7 @@ namespace ElbeTra
 
             }
 
-            tmpSize.Width = w;
-            tmpSize.Height = h;
-            return tmpSize;
+            return new Size(w, h);
         }
 
 

@@ -42,10 +42,6 @@ namespace PaperAgenda2
 
         private Bitmap firstBitmap;
         private Bitmap secondBitmap;
-        private Graphics g_bitmap;
-        private Decimal rappDati;
-        private Decimal rappContainer;
-        private bool LimitIsHeight = true;
         private System.Drawing.Pen pennagray = new System.Drawing.Pen(System.Drawing.Color.DimGray);
         private Pen penna = new Pen(System.Drawing.Color.Black, 2);
 
@@ -236,26 +232,25 @@ namespace PaperAgenda2
             // page has a ratio of 0.75. A 201x70 box has a ratio of about 2.87. Since 0.75 <=
             // 2.87, the height is the limit, so the preview is 52x70 (70 * 0.75 = 52.5, truncated
             // to 52).
-            rappDati = (Decimal)firstBitmap.Width / firstBitmap.Height;
-            rappContainer = (Decimal)this.picBoxPaintable1.Width / this.picBoxPaintable1.Height;
+            Decimal rappDati = (Decimal)firstBitmap.Width / firstBitmap.Height;
+            Decimal rappContainer = (Decimal)this.picBoxPaintable1.Width / this.picBoxPaintable1.Height;
 
             // When the page is relatively narrower than the box, the height is the limit and the
             // width is derived from it. Otherwise the width is the limit and the height is
             // derived.
-            if (rappDati <= rappContainer) LimitIsHeight = false;
-            else LimitIsHeight = true;
+            bool LimitIsWidth = rappDati > rappContainer;
             
             if (secondBitmap != null) secondBitmap.Dispose();
             GC.Collect();
 
             // The Decimal math is truncated by the Int32 cast, so one side can end up a pixel
             // short of the exact ratio.
-            if (!LimitIsHeight)
+            if (!LimitIsWidth)
                 secondBitmap = new Bitmap((Int32)((Decimal)this.picBoxPaintable1.Height * rappDati), this.picBoxPaintable1.Height);
             else
                 secondBitmap = new Bitmap(this.picBoxPaintable1.Width, (Int32)((Decimal)this.picBoxPaintable1.Width / rappDati));
 
-            g_bitmap = Graphics.FromImage(secondBitmap);
+            Graphics g_bitmap = Graphics.FromImage(secondBitmap);
             g_bitmap.DrawImage(firstBitmap, new Rectangle(0, 0, secondBitmap.Width, secondBitmap.Height), new Rectangle(0, 0, firstBitmap.Width, firstBitmap.Height), GraphicsUnit.Pixel);
             // The rectangle is drawn at Width-1/Height-1 because DrawRectangle also paints the
             // right and bottom edge pixels. Full size would fall outside the bitmap.
@@ -276,7 +271,7 @@ namespace PaperAgenda2
 			}
 	    		
 	    		
-    		g_bitmap = Graphics.FromImage(firstBitmap);
+    		Graphics g_bitmap = Graphics.FromImage(firstBitmap);
             // The whole bitmap is cleared to the configured background first, so strokes from the
             // previously previewed page do not remain.
             g_bitmap.Clear(CFG._BackColor);

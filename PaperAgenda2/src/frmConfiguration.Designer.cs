@@ -89,8 +89,6 @@ namespace PaperAgenda2
         private ElbeTra.picButton BtnPen;
         private ElbeTra.picButton BtnDateView;
         private ElbeTra.picButton BtnFestDays;
-        private string[] tempPtArray;
-        System.Drawing.Point tempPoint= new System.Drawing.Point();
         private System.Windows.Forms.Label lblPagesize;
         private ElbeTra.picButton picBtnPageSize;
         private System.Windows.Forms.Label label9;

@@ -460,14 +460,14 @@ namespace PaperAgenda2 {
 		private void CreateSegment(ref Seg segm, string mysegment) {             
             segm = new Seg();
             // trasforma stringa in array di stringhe di punti
-            tempPtArray = mysegment.Split('#');
+            string[] coppie = mysegment.Split('#');
             //crea array di punti
-            for (int n = 1; n < tempPtArray.Length; n++) { 
-                tempPoint.X = int.Parse(tempPtArray[n].Substring(0, tempPtArray[n].IndexOf(',')));
+            for (int n = 1; n < coppie.Length; n++) { 
+                Point punto = new Point();
+                punto.X = int.Parse(coppie[n].Substring(0, coppie[n].IndexOf(',')));
                 // Y is the text after the comma up to the end of the pair.
-                tempPoint.Y = int.Parse(tempPtArray[n].Substring(tempPtArray[n].IndexOf(',') + 1, tempPtArray[n].Length - (tempPtArray[n].IndexOf(',') + 1)));
-                // tempPoint is a struct field that is overwritten on each pass.
-                segm.Add_Point(tempPoint); 
+                punto.Y = int.Parse(coppie[n].Substring(coppie[n].IndexOf(',') + 1, coppie[n].Length - (coppie[n].IndexOf(',') + 1)));
+                segm.Add_Point(punto); 
             } 
 		}
 
