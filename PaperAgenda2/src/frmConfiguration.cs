@@ -20,7 +20,7 @@ namespace PaperAgenda2 {
             PopulateCombos();
             if (MyUtils_IO.VGASCREEN) {
                 // The VGA paths replace the standard ones before CreateSegment parses them.
-                // Swapping them after line 1077 would leave the preview strokes at the small size.
+                // Swapping them after CreateSegment would leave the preview strokes at the small size.
                 SegmentString = doubleSegmStr;
                 SegmentStringCentered = doubleSegmentStringCentered;
             }
@@ -215,8 +215,9 @@ namespace PaperAgenda2 {
             } else {
                 radioUserFolder.Checked = true;
             }
-            // This is called directly for the same reason as line 1229. It also saves
-            // userconfig.usc and refreshes the folder label and page count.
+            // This is called directly, as setting Checked to the value it already has raises no
+            // CheckedChanged. It also saves userconfig.usc and refreshes the folder label and page
+            // count.
             radioDefaultFolder_CheckedChanged(null,null);
 
 
@@ -581,7 +582,7 @@ namespace PaperAgenda2 {
                 USRCFG.ConfigFile = filename;
                 // The active profile name is stored in userconfig.usc before the profile file is
                 // loaded.
-                UserConfig_Factory.Salva(MyUtils_IO.PathConfigsFiles + "userconfig.usc", USRCFG);
+                UserConfig_Factory.Salva(MyUtils_IO.PathConfigsFiles + frmMain.USERCONFIGNAME, USRCFG);
                 Configuration_Factory.Carica(MyUtils_IO.PathConfigsFiles + USRCFG.ConfigFile, ref CFG);
                 SetConfigFile(ref USRCFG, ref CFG, null);
             }
@@ -630,7 +631,7 @@ namespace PaperAgenda2 {
             // The chosen folder is applied and saved to userconfig.usc before the labels are
             // updated.
             MyUtils_IO.setPapFolder(false, USRCFG.FolderPath);
-            UserConfig_Factory.Salva(MyUtils_IO.PathConfigsFiles + "userconfig.usc", USRCFG);
+            UserConfig_Factory.Salva(MyUtils_IO.PathConfigsFiles + frmMain.USERCONFIGNAME, USRCFG);
             try {
                 lblSelectedFolder.Text = USRCFG.FolderPath;
                 // A failure while counting pages only changes the label text, so the folder stays
@@ -657,7 +658,7 @@ namespace PaperAgenda2 {
                 } catch (Exception) {
                     this.lblPapsCounter.Text = "Directory not found!";
                 }
-                UserConfig_Factory.Salva(MyUtils_IO.PathConfigsFiles + "userconfig.usc", USRCFG);
+                UserConfig_Factory.Salva(MyUtils_IO.PathConfigsFiles + frmMain.USERCONFIGNAME, USRCFG);
             } else {
                 USRCFG.FolderIsDefault = false;
                 // Switching back to a user folder reapplies the last stored path.
@@ -764,7 +765,7 @@ namespace PaperAgenda2 {
             }
             // The startup choice is saved to userconfig.usc on every change, including the change
             // made by SetConfigFile.
-            UserConfig_Factory.Salva(MyUtils_IO.PathConfigsFiles + "userconfig.usc", USRCFG);
+            UserConfig_Factory.Salva(MyUtils_IO.PathConfigsFiles + frmMain.USERCONFIGNAME, USRCFG);
         }
 
 
