@@ -38,7 +38,7 @@ namespace ElbeTra {
     private DayButton day4;
     private DayButton day3;
     private picButton picBtnNextWeek;
-    private picButton pibBtnPrevWeek;
+    private picButton picBtnPrevWeek;
     private picButton picBtnNextMonth;
     private picButton picBtnPrevMonth;
     private picButton btnLastPage;
@@ -482,7 +482,7 @@ namespace ElbeTra {
       
     }
 
-    private void pibBtnPrevWeek_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e) {
+    private void picBtnPrevWeek_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e) {
       this.prop_SelectedDate = this._selectedDate.AddDays(-7);
       if (Evento_DateChanged != null)
         Evento_DateChanged(_selectedDate);      
@@ -545,7 +545,7 @@ namespace ElbeTra {
       this.day3 = new DayButton();
       this.day2 = new DayButton();
       this.day1 = new DayButton();
-      this.pibBtnPrevWeek = new picButton();
+      this.picBtnPrevWeek = new picButton();
       this.picBtnPrevMonth = new picButton();
       this.btnToday = new picButton();
       this.panel1.SuspendLayout();
@@ -563,7 +563,7 @@ namespace ElbeTra {
       this.panel1.Controls.Add(this.day3);
       this.panel1.Controls.Add(this.day2);
       this.panel1.Controls.Add(this.day1);
-      this.panel1.Controls.Add(this.pibBtnPrevWeek);
+      this.panel1.Controls.Add(this.picBtnPrevWeek);
       this.panel1.Controls.Add(this.picBtnPrevMonth);
       this.panel1.Controls.Add(this.btnToday);
       this.panel1.Dock = System.Windows.Forms.DockStyle.Top;
@@ -736,25 +736,25 @@ namespace ElbeTra {
       this.day1.TabIndex = 9;
       this.day1.Event_Click += new System.Windows.Forms.MouseEventHandler(this.day1_Event_Click);
       // 
-      // pibBtnPrevWeek
+      // picBtnPrevWeek
       // 
-      this.pibBtnPrevWeek.Clickable = true;
-      this.pibBtnPrevWeek.ContourColor = System.Drawing.SystemColors.Control;
-      this.pibBtnPrevWeek.Dock = System.Windows.Forms.DockStyle.Left;
-      this.pibBtnPrevWeek.ImageClicked = ((System.Drawing.Image)(resources.GetObject("pibBtnPrevWeek.ImageClicked")));
-      this.pibBtnPrevWeek.ImageClicked_VGA = ((System.Drawing.Image)(resources.GetObject("pibBtnPrevWeek.ImageClicked_VGA")));
-      this.pibBtnPrevWeek.ImageDisabled = null;
-      this.pibBtnPrevWeek.ImageDisabled_VGA = null;
-      this.pibBtnPrevWeek.ImageNormal = ((System.Drawing.Image)(resources.GetObject("pibBtnPrevWeek.ImageNormal")));
-      this.pibBtnPrevWeek.ImageNormal_VGA = ((System.Drawing.Image)(resources.GetObject("pibBtnPrevWeek.ImageNormal_VGA")));
-      this.pibBtnPrevWeek.Location = new System.Drawing.Point(26, 0);
-      this.pibBtnPrevWeek.Name = "pibBtnPrevWeek";
-      this.pibBtnPrevWeek.Size = new System.Drawing.Size(13, 25);
-      this.pibBtnPrevWeek.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
-      this.pibBtnPrevWeek.StatoBottone = ElbeTra.ButtonState.Normal;
-      this.pibBtnPrevWeek.TabIndex = 1;
-      this.pibBtnPrevWeek.TipoDibottone = ElbeTra.ButtonType.Normal;
-      this.pibBtnPrevWeek.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pibBtnPrevWeek_MouseDown);
+      this.picBtnPrevWeek.Clickable = true;
+      this.picBtnPrevWeek.ContourColor = System.Drawing.SystemColors.Control;
+      this.picBtnPrevWeek.Dock = System.Windows.Forms.DockStyle.Left;
+      this.picBtnPrevWeek.ImageClicked = ((System.Drawing.Image)(resources.GetObject("picBtnPrevWeek.ImageClicked")));
+      this.picBtnPrevWeek.ImageClicked_VGA = ((System.Drawing.Image)(resources.GetObject("picBtnPrevWeek.ImageClicked_VGA")));
+      this.picBtnPrevWeek.ImageDisabled = null;
+      this.picBtnPrevWeek.ImageDisabled_VGA = null;
+      this.picBtnPrevWeek.ImageNormal = ((System.Drawing.Image)(resources.GetObject("picBtnPrevWeek.ImageNormal")));
+      this.picBtnPrevWeek.ImageNormal_VGA = ((System.Drawing.Image)(resources.GetObject("picBtnPrevWeek.ImageNormal_VGA")));
+      this.picBtnPrevWeek.Location = new System.Drawing.Point(26, 0);
+      this.picBtnPrevWeek.Name = "picBtnPrevWeek";
+      this.picBtnPrevWeek.Size = new System.Drawing.Size(13, 25);
+      this.picBtnPrevWeek.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
+      this.picBtnPrevWeek.StatoBottone = ElbeTra.ButtonState.Normal;
+      this.picBtnPrevWeek.TabIndex = 1;
+      this.picBtnPrevWeek.TipoDibottone = ElbeTra.ButtonType.Normal;
+      this.picBtnPrevWeek.MouseDown += new System.Windows.Forms.MouseEventHandler(this.picBtnPrevWeek_MouseDown);
       // 
       // picBtnPrevMonth
       // 
