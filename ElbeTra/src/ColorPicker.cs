@@ -423,7 +423,7 @@ namespace ElbeTra
         }
 
         #region eventi
-        private void picBoxPaintable1_Paintz(object sender, PaintEventArgs e)
+        private void picBoxPaintable1_Paint(object sender, PaintEventArgs e)
         {
             e.Graphics.DrawRectangle(this.pennaNera, this.actualSquare.X * squaresize.Width - 1, this.actualSquare.Y * squaresize.Height - 1, squaresize.Width + 2, squaresize.Height + 2);
             e.Graphics.DrawRectangle(this.pennaGrigioChiaro, this.actualSquare.X * squaresize.Width - 2, this.actualSquare.Y * squaresize.Height - 2, squaresize.Width + 2, squaresize.Height + 2);
@@ -514,7 +514,7 @@ namespace ElbeTra
             }
         }
 
-        private void picBoxPaintable2_Paintz(object sender, PaintEventArgs e)
+        private void picBoxPaintable2_Paint(object sender, PaintEventArgs e)
         {
             e.Graphics.DrawRectangle(this.pennaNera, this.actualBar - 2, 1, 4, this.picBoxPaintable2.Height - 1);
             e.Graphics.DrawRectangle(this.pennaBianca, this.actualBar - 3, 0, 4, this.picBoxPaintable2.Height - 1);
@@ -739,7 +739,7 @@ namespace ElbeTra
             this.picBoxPaintable2.Location = new Point(1, 1);
             this.picBoxPaintable2.Name = "picBoxPaintable2";
             this.picBoxPaintable2.Size = new System.Drawing.Size(196, 20);
-            this.picBoxPaintable2.Paintz += new PaintEventHandler(this.picBoxPaintable2_Paintz);
+            this.picBoxPaintable2.Paint += new PaintEventHandler(this.picBoxPaintable2_Paint);
             this.picBoxPaintable2.MouseDown += new MouseEventHandler(this.EventoSelezionePunto_SuCol2Gray);
             this.picBoxPaintable2.MouseMove += new MouseEventHandler(this.EventoSelezionePunto_SuCol2Gray);
             // 
@@ -749,7 +749,7 @@ namespace ElbeTra
             this.picBoxPaintable1.Location = new Point(3, 34);
             this.picBoxPaintable1.Name = "picBoxPaintable1";
             this.picBoxPaintable1.Size = new System.Drawing.Size(201, 75);
-            this.picBoxPaintable1.Paintz += new PaintEventHandler(this.picBoxPaintable1_Paintz);
+            this.picBoxPaintable1.Paint += new PaintEventHandler(this.picBoxPaintable1_Paint);
             this.picBoxPaintable1.MouseDown += new MouseEventHandler(this.EventoSelezionePunto);
             this.picBoxPaintable1.MouseMove += new MouseEventHandler(this.EventoSelezionePunto);
             this.picBoxPaintable1.MouseUp += new MouseEventHandler(this.EventoRilascioPunto);

@@ -83,7 +83,7 @@ namespace ElbeTra
 			_ControlOpened = false;
 		}
 
-		private void picBoxSpessori_Paintz(object sender, PaintEventArgs e)
+		private void picBoxSpessori_Paint(object sender, PaintEventArgs e)
 		{
 			e.Graphics.Clear(coloreSfondo);
 			int riga = picBoxSpessori.Height / spessori.Length;
@@ -135,7 +135,7 @@ namespace ElbeTra
 			this.picBoxSpessori.Location = new System.Drawing.Point(3, 3);
 			this.picBoxSpessori.Name = "picBoxSpessori";
 			this.picBoxSpessori.Size = new System.Drawing.Size(100, 160);
-			this.picBoxSpessori.Paintz += new System.Windows.Forms.PaintEventHandler(this.picBoxSpessori_Paintz);
+			this.picBoxSpessori.Paint += new System.Windows.Forms.PaintEventHandler(this.picBoxSpessori_Paint);
 			this.picBoxSpessori.MouseDown += new System.Windows.Forms.MouseEventHandler(this.picBoxSpessori_MouseDown);
 			// 
 			// ThicknessSelector

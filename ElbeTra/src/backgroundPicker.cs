@@ -98,7 +98,7 @@ namespace ElbeTra
             this.picBoxPaintable1.Location = new System.Drawing.Point(2, 27);
             this.picBoxPaintable1.Name = "picBoxPaintable1";
             this.picBoxPaintable1.Size = new System.Drawing.Size(216, 142);
-            this.picBoxPaintable1.Paintz += new System.Windows.Forms.PaintEventHandler(this.picBoxPaintable1_Paintz);
+            this.picBoxPaintable1.Paint += new System.Windows.Forms.PaintEventHandler(this.picBoxPaintable1_Paint);
             // 
             // picBtnRight
             // 
@@ -321,7 +321,7 @@ namespace ElbeTra
             get { return radioImage.Checked; }
         }
 
-        private void picBoxPaintable1_Paintz(object sender, PaintEventArgs e)
+        private void picBoxPaintable1_Paint(object sender, PaintEventArgs e)
         {
             if (immagineBase != null)
             {

@@ -13,7 +13,7 @@ namespace ElbeTra
 		/// <summary>
 		/// Occurs when the picture box is redrawn.
 		/// </summary>
-		public event PaintEventHandler Paintz;
+		public new event PaintEventHandler Paint;
 		#endregion
 
 		/// <summary> 
@@ -52,8 +52,8 @@ namespace ElbeTra
 			base.OnPaint(pe);
 
 			// Raise the event.
-			if (Paintz!=null)
-				Paintz(this, pe);
+			if (Paint!=null)
+				Paint(this, pe);
 		}
 		#endregion
 		#region Dispose

@@ -361,7 +361,7 @@ namespace PaperAgenda2
             // 
             resources.ApplyResources(picBoxPreview, "picBoxPreview");
             picBoxPreview.Name = "picBoxPreview";
-            picBoxPreview.Paintz += picBoxPreview_Paintz;
+            picBoxPreview.Paint += picBoxPreview_Paint;
             // 
             // lblActualProfile
             // 
@@ -520,7 +520,7 @@ namespace PaperAgenda2
             // 
             resources.ApplyResources(picBoxTratto, "picBoxTratto");
             picBoxTratto.Name = "picBoxTratto";
-            picBoxTratto.Paintz += picBoxTratto_Paintz;
+            picBoxTratto.Paint += picBoxTratto_Paint;
             // 
             // label5
             // 
@@ -735,7 +735,7 @@ namespace PaperAgenda2
             // 
             resources.ApplyResources(picBoxPaintable1, "picBoxPaintable1");
             picBoxPaintable1.Name = "picBoxPaintable1";
-            picBoxPaintable1.Paintz += picBoxPaintable1_Paintz;
+            picBoxPaintable1.Paint += picBoxPaintable1_Paint;
             // 
             // tabCalendar
             // 

@@ -287,7 +287,7 @@ namespace PaperAgenda2 {
             colorPicker1.Open_SelectColor(new ColorPicker.Delegate_ColoreSelezionato(Delegate_SelezionatoColoreSfondo));
         }
 
-        private void picBoxPaintable1_Paintz(object sender, PaintEventArgs e) {
+        private void picBoxPaintable1_Paint(object sender, PaintEventArgs e) {
             DrawBackgroundAndDate(e.Graphics, picBoxPaintable1.Size);
         }
 
@@ -438,7 +438,7 @@ namespace PaperAgenda2 {
 			picBoxPaintable1.Refresh();
 		}
 
-		private void picBoxTratto_Paintz(object sender, PaintEventArgs e) {
+		private void picBoxTratto_Paint(object sender, PaintEventArgs e) {
             e.Graphics.Clear(Color.FromArgb(CFG.BackColor));
             DrawTratto(e.Graphics, segmento);
 		}
@@ -608,7 +608,7 @@ namespace PaperAgenda2 {
             }
         }
 
-        private void picBoxPreview_Paintz(object sender, PaintEventArgs e) {
+        private void picBoxPreview_Paint(object sender, PaintEventArgs e) {
             // The profile preview reuses the date drawing and adds the centred stroke, so it shows
             // the background, date and pen together.
             DrawBackgroundAndDate(e.Graphics, picBoxPreview.Size);

@@ -218,7 +218,7 @@ namespace PaperAgenda2
 			CaricaPagina();
 		}
 
-		private void picPagina_Paintz(object sender, PaintEventArgs e)
+		private void picPagina_Paint(object sender, PaintEventArgs e)
 		{
 			Graphics g = e.Graphics;
 			if (immagineSfondo == null)
@@ -700,7 +700,7 @@ namespace PaperAgenda2
 			this.picPagina.Location = new System.Drawing.Point(0, 0);
 			this.picPagina.Name = "picPagina";
 			this.picPagina.Size = new System.Drawing.Size(240, 247);
-			this.picPagina.Paintz += new System.Windows.Forms.PaintEventHandler(this.picPagina_Paintz);
+			this.picPagina.Paint += new System.Windows.Forms.PaintEventHandler(this.picPagina_Paint);
 			this.picPagina.MouseDown += new System.Windows.Forms.MouseEventHandler(this.picPagina_MouseDown);
 			this.picPagina.MouseMove += new System.Windows.Forms.MouseEventHandler(this.picPagina_MouseMove);
 			this.picPagina.MouseUp += new System.Windows.Forms.MouseEventHandler(this.picPagina_MouseUp);
